@@ -290,8 +290,7 @@ namespace BrisaRix
                     polyOverlay.Polygons.Add(polygonDis);
 
                     gMapControl.Overlays.Add(polyOverlay);
-                    // The ".#####" format drops a leading zero, so 0.5 m shows as ".5 m".
-                    textBoxDistance.Text = Calcdistance().ToString(".#####") + " m";
+                    textBoxDistance.Text = Calcdistance().ToString("0.#####") + " m";
                     comboBoxColor.Enabled = true;
 
                 }
@@ -603,8 +602,8 @@ namespace BrisaRix
                         {
 
                             // GGA fields used: 1 is UTC time, 2 is latitude, 4 is longitude, 6 is
-                            // fix quality. The hemisphere letters in fields 3 and 5 are not read,
-                            // so every fix is plotted as north and east.
+                            // fix quality. Fields 3 and 5 are the hemisphere letters; S and W are
+                            // negative.
                             string[] feild = match.ToString().Split(',');
                             string lat = feild[2];
                             string lon = feild[4];
@@ -619,11 +618,13 @@ namespace BrisaRix
                                 // above 100 and the minutes are the rest, divided by 60. Example:
                                 // 3954.6000 gives 39 + 54.6/60 = 39.91 degrees.
                                 wgs84_Lat = Math.Floor(wgs84_Lat / 100) + (wgs84_Lat % 100 / 60);
+                                if (feild[3] == "S") wgs84_Lat = -wgs84_Lat;
 
                                 double wgs84_Lon = Convert.ToDouble(lon);
                                 // Longitude uses dddmm.mmmm and the same split. Example:
                                 // 11624.0000 gives 116 + 24/60 = 116.40 degrees.
                                 wgs84_Lon = Math.Floor(wgs84_Lon / 100) + (wgs84_Lon % 100 / 60);
+                                if (feild[5] == "W") wgs84_Lon = -wgs84_Lon;
 
                                 LocateInfo info = new LocateInfo();
                                 info = wgs84_To_Gcj02(wgs84_Lat, wgs84_Lon);

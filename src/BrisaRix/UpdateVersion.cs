@@ -2,6 +2,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using IWshRuntimeLibrary;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -12,7 +13,7 @@ namespace BrisaRix
 {
     class UpdateVersion
     {
-        string url = "http://203.0.113.10:31791/file/Test_Tool/";
+        string url = ConfigurationManager.AppSettings["UpdateUrl"];
         string toolName = "BrisaRix_V";
         //检查服务器版本
         public bool CheckExistNewVersion()// 检查程序是否存在新版本；
