@@ -209,7 +209,8 @@ namespace GMap.NET.WindowsForms
 
         void LoadTile(GMapProvider provider, string key, GPoint pos, int zoomLevel)
         {
-            ThreadPool.QueueUserWorkItem(state =>
+            // 每块瓦片一个后台线程：同步 HTTP 请求会占住线程池
+            new Thread(() =>
             {
                 try
                 {
@@ -234,7 +235,7 @@ namespace GMap.NET.WindowsForms
                 {
                     BeginInvoke(new Action(Invalidate));
                 }
-            });
+            }) { IsBackground = true }.Start();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -280,6 +281,13 @@ namespace GMap.NET.WindowsForms
                     markerTip.Show(hit.ToolTipText, this, e.X + 12, e.Y + 12);
                 }
             }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            hoverMarker = null;
+            markerTip.Hide(this);
         }
 
         /// <summary>
