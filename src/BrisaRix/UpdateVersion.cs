@@ -126,6 +126,11 @@ namespace BrisaRix
                                 MessageBox.Show("已是最新版本，无需更新。\r\n", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                         }
+                        else
+                        {
+                            // 服务器目录中没有本工具的版本
+                            MessageBox.Show("已是最新版本，无需更新。\r\n", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                     }
                 }
             }
