@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 using Xunit;
 
@@ -8,6 +7,19 @@ namespace BrisaRix.Tests
 {
     public class StartTests
     {
+        static string WindowNames()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("xwininfo", "-root -tree")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (Process xwininfo = Process.Start(info))
+            {
+                return xwininfo.StandardOutput.ReadToEnd();
+            }
+        }
+
         [Fact]
         public void Program_opens_its_main_window_and_stays_up()
         {
@@ -16,28 +28,29 @@ namespace BrisaRix.Tests
             {
                 WorkingDirectory = dir,
                 UseShellExecute = false,
-                RedirectStandardError = true,
             };
             using (Process app = Process.Start(info))
             {
                 try
                 {
-                    Thread.Sleep(5000);
-                    Assert.False(app.HasExited);
                     // xwininfo 列出 X 窗口名，主窗口的标题是 BrisaRix
-                    ProcessStartInfo list = new ProcessStartInfo("xwininfo", "-root -tree")
+                    Stopwatch watch = Stopwatch.StartNew();
+                    bool shown = false;
+                    while (!shown && watch.ElapsedMilliseconds < 30000)
                     {
-                        UseShellExecute = false,
-                        RedirectStandardOutput = true,
-                    };
-                    using (Process xwininfo = Process.Start(list))
-                    {
-                        Assert.Contains("\"BrisaRix\"", xwininfo.StandardOutput.ReadToEnd());
+                        Thread.Sleep(500);
+                        shown = WindowNames().Contains("\"BrisaRix\"");
                     }
+                    Assert.True(shown);
+                    Thread.Sleep(3000);
+                    Assert.False(app.HasExited);
                 }
                 finally
                 {
-                    app.Kill();
+                    if (!app.HasExited)
+                    {
+                        app.Kill();
+                    }
                 }
             }
         }
