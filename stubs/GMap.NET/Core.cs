@@ -14,8 +14,8 @@ namespace GMap.NET
             Lat = lat;
             Lng = lng;
         }
-        public double Lat { get; set; }
-        public double Lng { get; set; }
+        public double Lat { get; }
+        public double Lng { get; }
     }
 
     public struct GPoint
@@ -25,8 +25,8 @@ namespace GMap.NET
             X = x;
             Y = y;
         }
-        public long X { get; set; }
-        public long Y { get; set; }
+        public long X { get; }
+        public long Y { get; }
     }
 
     /// <summary>
