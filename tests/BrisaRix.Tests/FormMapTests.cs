@@ -140,11 +140,19 @@ namespace BrisaRix.Tests
             PointLatLng p1 = map.FromLocalToLatLng(100, 100);
             PointLatLng p2 = map.FromLocalToLatLng(400, 300);
 
+            // .NET 在选项改变时触发 TextChanged（Mono 不触发）
+            ComboBox color = Field<ComboBox>(form, "comboBoxColor");
+            color.SelectedIndex = color.Items.IndexOf("Red");
+            Call(form, "comboBoxColor_TextChanged", color, EventArgs.Empty);
+
             RightClick(100, 100);
+            Assert.False(color.Enabled);
             RightClick(400, 300);
+            Assert.True(color.Enabled);
             Assert.Equal(p1.Lat.ToString(".###########") + " ; " + p1.Lng.ToString(".###########"), start.Text);
             Assert.Equal(Haversine(p1, p2).ToString("0.#####") + " m", distance.Text);
             Assert.Equal(new[] { p1, p2 }, Assert.Single(poly.Polygons).Points);
+            Assert.Equal(Color.Red, poly.Polygons[0].Stroke.Color);
             Assert.Contains(poly, map.Overlays);
             Assert.Single(Field<GMapOverlay>(form, "markersOverlay2").Markers);
 
