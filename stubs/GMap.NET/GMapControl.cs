@@ -225,15 +225,11 @@ namespace GMap.NET.WindowsForms
                             }
                         }
                     }
+                    BeginInvoke(new Action(Invalidate));
                 }
                 catch
                 {
-                    // 下载失败的瓦片保持 EmptyTileColor
-                    return;
-                }
-                if (IsHandleCreated)
-                {
-                    BeginInvoke(new Action(Invalidate));
+                    // 下载失败的瓦片保持 EmptyTileColor；控件已关闭时不再重绘
                 }
             }) { IsBackground = true }.Start();
         }
