@@ -187,6 +187,7 @@ namespace BrisaRix
             this.comboBoxColor.Size = new System.Drawing.Size(136, 24);
             this.comboBoxColor.TabIndex = 10;
             this.comboBoxColor.TextChanged += new System.EventHandler(this.comboBoxColor_TextChanged);
+            this.comboBoxColor.SelectedIndexChanged += new System.EventHandler(this.comboBoxColor_TextChanged);
             // 
             // label6
             // 
@@ -547,6 +548,7 @@ namespace BrisaRix
             this.comboBoxLineSize.Size = new System.Drawing.Size(71, 24);
             this.comboBoxLineSize.TabIndex = 3;
             this.comboBoxLineSize.TextChanged += new System.EventHandler(this.comboBoxLineSize_TextChanged);
+            this.comboBoxLineSize.SelectedIndexChanged += new System.EventHandler(this.comboBoxLineSize_TextChanged);
             // 
             // checkBoxDev6
             // 
@@ -589,6 +591,7 @@ namespace BrisaRix
             this.comboBoxDotSize.Size = new System.Drawing.Size(73, 24);
             this.comboBoxDotSize.TabIndex = 2;
             this.comboBoxDotSize.TextChanged += new System.EventHandler(this.comboBoxDotSize_TextChanged);
+            this.comboBoxDotSize.SelectedIndexChanged += new System.EventHandler(this.comboBoxDotSize_TextChanged);
             // 
             // checkBoxDev5
             // 

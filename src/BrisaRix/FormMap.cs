@@ -105,7 +105,7 @@ namespace BrisaRix
         {
             LoadMap();
 
-            // Setting SelectedIndex fires TextChanged, which loads dotSize, lineSize and
+            // Setting SelectedIndex raises SelectedIndexChanged (and TextChanged), which loads dotSize, lineSize and
             // distanceColor from the first item of each list.
             comboBoxDotSize.SelectedIndex = 0;
             comboBoxLineSize.SelectedIndex = 0;
@@ -695,6 +695,7 @@ namespace BrisaRix
             GMapRoute polyline = new GMapRoute(route, "Devices");
             polyline.Stroke = new Pen(color, lineSize);
 
+            gMapOverlayLineList[devIndex].Routes.Clear();
             gMapOverlayLineList[devIndex].Routes.Add(polyline);
             // runTrajectory removes this overlay first, so it is never in the control twice.
             gMapControl.Overlays.Add(gMapOverlayLineList[devIndex]);

@@ -24,12 +24,19 @@ namespace BrisaRix.Tests
             "$GPGSV,2,1,08,01,40,083,46,02,17,308,41,12,07,344,39,14,22,228,45*75\r\n" +
             "$GPGGA,093020.00,3351.9000,S,15112.6000,W,1,08,1.0,50.0,M,0.0,M,,*64\r\n";
 
-        readonly FormMap form = new FormMap();
-        readonly UserControl1 map;
+        FormMap form;
+        UserControl1 map;
         readonly string logPath = Path.GetTempFileName();
 
         public FormMapTests()
         {
+            OpenForm();
+            File.WriteAllText(logPath, Log);
+        }
+
+        void OpenForm()
+        {
+            form = new FormMap();
             IntPtr handle = form.Handle;
             map = Field<UserControl1>(form, "gMapControl");
             // LoadMap 的地图设置；LoadMap 本身在无网络时弹框，不在测试中调用
@@ -38,7 +45,6 @@ namespace BrisaRix.Tests
             map.MaxZoom = 18;
             map.Zoom = 15;
             map.Position = new PointLatLng(39.91, 116.40);
-            File.WriteAllText(logPath, Log);
         }
 
         public void Dispose()
@@ -84,6 +90,10 @@ namespace BrisaRix.Tests
         [Fact]
         public void Track_keeps_valid_GGA_fixes_converts_them_and_draws_line_and_dots()
         {
+            // 图层是静态的：重开窗口再画，旧线不得留下
+            DrawDevice1();
+            form.Dispose();
+            OpenForm();
             DrawDevice1();
 
             double[][] fixes =
@@ -140,10 +150,8 @@ namespace BrisaRix.Tests
             PointLatLng p1 = map.FromLocalToLatLng(100, 100);
             PointLatLng p2 = map.FromLocalToLatLng(400, 300);
 
-            // .NET 在选项改变时触发 TextChanged（Mono 不触发）
             ComboBox color = Field<ComboBox>(form, "comboBoxColor");
             color.SelectedIndex = color.Items.IndexOf("Red");
-            Call(form, "comboBoxColor_TextChanged", color, EventArgs.Empty);
 
             RightClick(100, 100);
             Assert.False(color.Enabled);
