@@ -76,8 +76,8 @@ namespace BrisaRix
             fs.SetLength(0);
             for(int i=0;i<commList.Items.Count;i++)
             {
-                sw.WriteLine(commList.GetItemText(i));
-                Console.WriteLine(commList.GetItemText(i));
+                sw.WriteLine(commList.GetItemText(commList.Items[i]));
+                Console.WriteLine(commList.GetItemText(commList.Items[i]));
             }
             sw.Close();
             sw.Dispose();
@@ -90,7 +90,7 @@ namespace BrisaRix
 
         private void delBut_Click(object sender, EventArgs e)
         {
-            if (commList.GetItemText(commList.SelectedIndex).Substring(0, 1) != "[")
+            if (commList.GetItemText(commList.SelectedItem).Substring(0, 1) != "[")
             {
                 commList.Items.RemoveAt(commList.SelectedIndex);
             }
@@ -102,9 +102,9 @@ namespace BrisaRix
                 // loop ends at the next header or the end of the list.
                 for(int j= i; j<commList.Items.Count; )
                 {
-                    if (commList.GetItemText(j).Substring(0, 1) != "[")
+                    if (commList.GetItemText(commList.Items[j]).Substring(0, 1) != "[")
                     {
-                        Console.WriteLine(commList.GetItemText(j));
+                        Console.WriteLine(commList.GetItemText(commList.Items[j]));
                         commList.Items.RemoveAt(j);
                     }
                     else

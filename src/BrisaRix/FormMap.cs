@@ -583,7 +583,19 @@ namespace BrisaRix
             // a new file only when both are 1.
             isSucc[0] = 0;
             isSucc[1] = 0;
-            string[] strContext = File.ReadAllLines(filePath);
+            string[] strContext;
+            try
+            {
+                strContext = File.ReadAllLines(filePath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Log读取失败：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // Nothing is drawn, so both flags go back to 1 as for a log with no fix.
+                isSucc[0] = 1;
+                isSucc[1] = 1;
+                return;
+            }
             SortedDictionary<int, double[]> locationInfoDict = new SortedDictionary<int, double[]>();
 
             // Keys start at 1 and rise by one per kept fix. DrawDot relies on key 1 being the

@@ -89,7 +89,8 @@ namespace BrisaRix
             }
             catch
             {
-                return null;
+                // 查询失败时返回空数组，调用方直接遍历结果
+                return new string[0];
             }
             finally
             {

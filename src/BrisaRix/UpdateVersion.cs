@@ -146,6 +146,7 @@ namespace BrisaRix
             //打开上次下载的文件
             long startPosition = 0;
             FileStream downloadFile;
+            Stream networkStream = null;
             if (File.Exists(localPath))
             {
                 downloadFile = File.OpenWrite(localPath);
@@ -163,7 +164,7 @@ namespace BrisaRix
                 
                 if (startPosition > 0)
                       request.AddRange((int)startPosition);//设置Range值,与上面的writer.Seek用意相同,是为了定义远程文件读取位置
-                Stream networkStream = request.GetResponse().GetResponseStream();//服务器返回的响应
+                networkStream = request.GetResponse().GetResponseStream();//服务器返回的响应
                 byte[] buffer = new byte[512]; //定义缓冲区
                 int downLength = 0;
                 downLength = networkStream.Read(buffer, 0, 512);
@@ -180,6 +181,7 @@ namespace BrisaRix
             catch (Exception ex)
             {
                 downloadFile.Close();
+                networkStream?.Close(); //读到一半出错也关闭响应，释放连接
                 flag = false;
             }
             return flag;
@@ -213,13 +215,14 @@ namespace BrisaRix
                     thisline = Path.GetDirectoryName(unzippath + zipentry.Name);
                     Directory.CreateDirectory(thisline);
                     filelist.Add(unzippath + zipentry.Name);
+                    FileStream streamWriter = null;
                     try
                     {
                         if (File.Exists(unzippath + zipentry.Name))
                         {
                             File.Delete(unzippath + zipentry.Name);
                         }
-                        FileStream streamWriter = File.Create(unzippath + zipentry.Name);//解压文件； 
+                        streamWriter = File.Create(unzippath + zipentry.Name);//解压文件； 
                         int size = 2048;
                         byte[] data = new byte[2048];
                         while (true)
@@ -230,7 +233,7 @@ namespace BrisaRix
                         }
                         streamWriter.Close();
                     }
-                    catch { };
+                    catch { streamWriter?.Close(); };
                 }
             }
             zipinputstream.Close();//关闭文件压缩

@@ -7,6 +7,8 @@ namespace IWshRuntimeLibrary
     using System.Runtime.InteropServices;
 
     [Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
+    // Only some members are declared, so calls go through IDispatch by DispId, not by vtable slot.
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [DefaultMember("FullName")]
     [ComImport]
     public interface IWshShortcut

@@ -71,14 +71,6 @@ namespace Sunny.UI
         public bool ShowText { get; set; }
         public UIStyle Style { get; set; }
         public Rectangle ZoomScaleRect { get; set; }
-
-        /// <summary>
-        /// 第 index 行的文本
-        /// </summary>
-        public string GetItemText(int index)
-        {
-            return GetItemText(Items[index]);
-        }
     }
 
     /// <summary>
