@@ -18,7 +18,7 @@ namespace BrisaRix
             this.components = new System.ComponentModel.Container();
             this.delBut = new Sunny.UI.UIButton();
             this.clearBut = new Sunny.UI.UIButton();
-            this.uiButton1 = new Sunny.UI.UIButton();
+            this.addBut = new Sunny.UI.UIButton();
             this.commList = new Sunny.UI.UIListBox();
             this.addAT = new Sunny.UI.UITextBox();
             this.uiToolTip1 = new Sunny.UI.UIToolTip(this.components);
@@ -67,24 +67,24 @@ namespace BrisaRix
             this.clearBut.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.clearBut.Click += new System.EventHandler(this.clearBut_Click);
             // 
-            // uiButton1
+            // addBut
             // 
-            this.uiButton1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.uiButton1.Enabled = false;
-            this.uiButton1.Font = new System.Drawing.Font("微软雅黑", 12F);
-            this.uiButton1.ForeColor = System.Drawing.Color.Black;
-            this.uiButton1.Location = new System.Drawing.Point(11, 454);
-            this.uiButton1.MinimumSize = new System.Drawing.Size(1, 1);
-            this.uiButton1.Name = "uiButton1";
-            this.uiButton1.Radius = 10;
-            this.uiButton1.Size = new System.Drawing.Size(78, 35);
-            this.uiButton1.Style = Sunny.UI.UIStyle.Custom;
-            this.uiButton1.TabIndex = 14;
-            this.uiButton1.Text = "增加";
-            this.uiButton1.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.uiToolTip1.SetToolTip(this.uiButton1, "在选中位置下方增加");
-            this.uiButton1.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
-            this.uiButton1.Click += new System.EventHandler(this.uiButton1_Click);
+            this.addBut.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.addBut.Enabled = false;
+            this.addBut.Font = new System.Drawing.Font("微软雅黑", 12F);
+            this.addBut.ForeColor = System.Drawing.Color.Black;
+            this.addBut.Location = new System.Drawing.Point(11, 454);
+            this.addBut.MinimumSize = new System.Drawing.Size(1, 1);
+            this.addBut.Name = "addBut";
+            this.addBut.Radius = 10;
+            this.addBut.Size = new System.Drawing.Size(78, 35);
+            this.addBut.Style = Sunny.UI.UIStyle.Custom;
+            this.addBut.TabIndex = 14;
+            this.addBut.Text = "增加";
+            this.addBut.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.uiToolTip1.SetToolTip(this.addBut, "在选中位置下方增加");
+            this.addBut.ZoomScaleRect = new System.Drawing.Rectangle(0, 0, 0, 0);
+            this.addBut.Click += new System.EventHandler(this.addBut_Click);
             // 
             // commList
             // 
@@ -162,7 +162,7 @@ namespace BrisaRix
             this.Controls.Add(this.commList);
             this.Controls.Add(this.delBut);
             this.Controls.Add(this.clearBut);
-            this.Controls.Add(this.uiButton1);
+            this.Controls.Add(this.addBut);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -174,7 +174,7 @@ namespace BrisaRix
 
         private Sunny.UI.UIButton delBut;
         private Sunny.UI.UIButton clearBut;
-        private Sunny.UI.UIButton uiButton1;
+        private Sunny.UI.UIButton addBut;
         private Sunny.UI.UIListBox commList;
         private Sunny.UI.UITextBox addAT;
         private Sunny.UI.UIToolTip uiToolTip1;

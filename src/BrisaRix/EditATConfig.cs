@@ -35,7 +35,7 @@ namespace BrisaRix
             }
         }
 
-        private void uiButton1_Click(object sender, EventArgs e)
+        private void addBut_Click(object sender, EventArgs e)
         {
             if (commList.Items.Count == 0)
             {
@@ -130,11 +130,11 @@ namespace BrisaRix
         {
             if (addAT.Text != "")
             {
-                uiButton1.Enabled = true;
+                addBut.Enabled = true;
             }
             else
             {
-                uiButton1.Enabled = false;
+                addBut.Enabled = false;
             }
         }
     }

@@ -48,15 +48,15 @@ namespace BrisaRix.Tests
         public void Add_inserts_below_selection_and_saves_row_text_and_needs_a_selection()
         {
             UITextBox text = Field<UITextBox>(form, "addAT");
-            Button add = Field<UIButton>(form, "uiButton1");
+            Button add = Field<UIButton>(form, "addBut");
             Assert.False(add.Enabled);
 
             list.SelectedIndex = 0;
             text.Text = "AT+CSQ";
             Assert.True(add.Enabled);
-            Click("uiButton1");
+            Click("addBut");
             text.Text = "[网络]";
-            Click("uiButton1");
+            Click("addBut");
 
             string[] expected = { "[基本]", "    AT+CSQ", "[网络]", "    AT", "    AT+GMR", "[定位]", "    AT+CGNSINF" };
             Assert.Equal(expected, Rows);
@@ -64,7 +64,7 @@ namespace BrisaRix.Tests
             Assert.Equal(expected, File.ReadAllLines(IniPath));
 
             list.SelectedIndex = -1;
-            Click("uiButton1");
+            Click("addBut");
             Assert.Equal(expected, Rows);
         }
 
