@@ -18,7 +18,6 @@ namespace BrisaRix
         //检查服务器版本
         public bool CheckExistNewVersion()// 检查程序是否存在新版本；
         {
-            bool flag = false;
             try
             {
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(url);// 请求远程文件
@@ -44,16 +43,16 @@ namespace BrisaRix
                         }
                         else
                         {
-                            return flag;
+                            return false;
                         }
                     }
                 }
             }
             catch
             {
-                return flag;
+                return false;
             }
-            return flag;
+            return false;
         }
         //下载最新版本
         public void DownloadVersion()
@@ -85,8 +84,8 @@ namespace BrisaRix
                                 {
                                     return;
                                 }
-                                bool objA = DownloadFile(Application.StartupPath + "\\" + remoteFileName, remoteFileName);
-                                if (!objA)
+                                bool downloaded = DownloadFile(Application.StartupPath + "\\" + remoteFileName, remoteFileName);
+                                if (!downloaded)
                                 {
                                     MessageBox.Show("下载失败，请检查网络。\r\n", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
@@ -178,7 +177,7 @@ namespace BrisaRix
                 networkStream.Close();
                 flag = true;
             }
-            catch (Exception ex)
+            catch
             {
                 downloadFile.Close();
                 networkStream?.Close(); //读到一半出错也关闭响应，释放连接
@@ -199,11 +198,11 @@ namespace BrisaRix
             ZipEntry zipentry;
             while ((zipentry = zipinputstream.GetNextEntry()) != null)
             {
-                string thisline = Path.GetDirectoryName(unzippath);
+                string directoryName = Path.GetDirectoryName(unzippath);
                 var currentfile = Path.GetFileName(zipentry.Name);
-                if (thisline != null && !string.IsNullOrEmpty(thisline))
+                if (directoryName != null && !string.IsNullOrEmpty(directoryName))
                 {
-                    Directory.CreateDirectory(thisline);
+                    Directory.CreateDirectory(directoryName);
                 }
                 if (currentfile != string.Empty && zipentry.CompressedSize != 0)
                 {
@@ -212,8 +211,8 @@ namespace BrisaRix
                     {
                         continue;
                     }
-                    thisline = Path.GetDirectoryName(unzippath + zipentry.Name);
-                    Directory.CreateDirectory(thisline);
+                    directoryName = Path.GetDirectoryName(unzippath + zipentry.Name);
+                    Directory.CreateDirectory(directoryName);
                     filelist.Add(unzippath + zipentry.Name);
                     FileStream streamWriter = null;
                     try
