@@ -133,7 +133,7 @@ namespace BrisaRix
                 }
                 // The lookup only probes the network and its result is unused. On failure a
                 // message is shown and the map is still set up below.
-                var hostEntry = Dns.GetHostEntry("ditu.amap.com");
+                Dns.GetHostEntry("ditu.amap.com");
             }
             catch
             {
@@ -539,7 +539,7 @@ namespace BrisaRix
 
             foreach (Label label in new Label[] { labelDev1, labelDev2, labelDev3, labelDev4, labelDev5, labelDev6 })
             {
-                label.Text = $"时间：0 - 0； 点：0";
+                label.Text = "时间：0 - 0； 点：0";
             }
         }
 
@@ -638,8 +638,7 @@ namespace BrisaRix
                                 wgs84_Lon = Math.Floor(wgs84_Lon / 100) + (wgs84_Lon % 100 / 60);
                                 if (feild[5] == "W") wgs84_Lon = -wgs84_Lon;
 
-                                LocateInfo info = new LocateInfo();
-                                info = wgs84_To_Gcj02(wgs84_Lat, wgs84_Lon);
+                                LocateInfo info = wgs84_To_Gcj02(wgs84_Lat, wgs84_Lon);
 
                                 // Value layout read by DrawDot: [0] time, [1] and [2] map latitude
                                 // and longitude after conversion, [3] and [4] the raw ddmm values
@@ -754,12 +753,12 @@ namespace BrisaRix
                             backgroundBmp.SetPixel(i, j, colorList[devIndex]);
                         }
                     }
-                    GMapMarker redDatMarker = new GMarkerGoogle(new PointLatLng(locationInfoDict[key][1], locationInfoDict[key][2]), backgroundBmp);
-                    redDatMarker.ToolTipText = "\r\n时间：" + locationInfoDict[key][0].ToString().PadLeft(6, '0') +
+                    GMapMarker dotMarker = new GMarkerGoogle(new PointLatLng(locationInfoDict[key][1], locationInfoDict[key][2]), backgroundBmp);
+                    dotMarker.ToolTipText = "\r\n时间：" + locationInfoDict[key][0].ToString().PadLeft(6, '0') +
                      $"\r\n\r\nNMEA坐标：{locationInfoDict[key][3]}, {locationInfoDict[key][4]}" +
                     $"\r\n\r\n高德坐标：{locationInfoDict[key][1]}, {locationInfoDict[key][2]}";
 
-                    gMapOverlayDotList[devIndex].Markers.Add(redDatMarker);
+                    gMapOverlayDotList[devIndex].Markers.Add(dotMarker);
                 }
                 gMapControl.Overlays.Add(gMapOverlayDotList[devIndex]);
                 isSucc[1] = 1;
