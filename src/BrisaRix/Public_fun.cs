@@ -21,8 +21,7 @@ namespace BrisaRix
         public static string strConvertToHexStr(string str)
         {
             string returnStr = "";
-            string value = str;
-            foreach (char chr in value)
+            foreach (char chr in str)
             {
                 byte Data = (byte)chr;
                 returnStr += String.Format("{0:X2} ", Data);
@@ -54,10 +53,9 @@ namespace BrisaRix
             string[] strArr = GetHarewareInfo(HardwareEnum.Win32_PnPEntity, "Name");
             foreach (string str in strArr)
             {
-                string temp = str.ToString();
-                if (Regex.IsMatch(temp, @"COM[0-9]+"))
+                if (Regex.IsMatch(str, @"COM[0-9]+"))
                 {
-                    comNameList.Add(temp);
+                    comNameList.Add(str);
                 }
             }
             return comNameList;
